@@ -16,10 +16,11 @@ var window = (Window)app.Services.GetRequiredService<IApplication>().CreateWindo
 window.Handler = new PhoneHandler(context);
 var shell = (Shell)window.Page!;
 shell.Handler = new PhoneHandler(context);
-var main = (MainPage)((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+var content = shell.CurrentItem.CurrentItem.CurrentItem;
+var main = (MainPage)((IShellContentController)content).GetOrCreateContent();
 main.Handler = new PhoneHandler(context);
 
-Console.WriteLine($"Shell: {shell.CurrentItem.CurrentItem.CurrentItem.Title}");
+Console.WriteLine($"Shell: {content.Title}");
 var sl1 = main.FindByName<StackLayout>("sl1");
 var sl2 = main.FindByName<StackLayout>("sl2");
 Console.WriteLine($"Splash: {main.FindByName<Image>("splashImage").Source} (sl1 visible: {sl1.IsVisible}, sl2 visible: {sl2.IsVisible})");

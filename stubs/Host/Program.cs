@@ -24,8 +24,7 @@ Console.WriteLine($"Shell: {content.Title}");
 var sl1 = main.FindByName<StackLayout>("sl1");
 var sl2 = main.FindByName<StackLayout>("sl2");
 Console.WriteLine($"Splash: {main.FindByName<Image>("splashImage").Source} (sl1 visible: {sl1.IsVisible}, sl2 visible: {sl2.IsVisible})");
-for (var waited = 0; !sl2.IsVisible && waited < 5000; waited += 50)
-	Thread.Sleep(50);
+WaitFor(() => sl2.IsVisible);
 Console.WriteLine($"Menu: (sl1 visible: {sl1.IsVisible}, sl2 visible: {sl2.IsVisible})");
 var buttons = main.GetVisualTreeDescendants().OfType<Button>().ToList();
 foreach (var button in buttons)
@@ -42,8 +41,7 @@ foreach (var text in args)
 	var pages = shell.Navigation.NavigationStack.Count;
 	alerts.Clear();
 	((IButtonController)button).SendClicked();
-	for (var waited = 0; shell.Navigation.NavigationStack.Count == pages && alerts.Count == 0 && waited < 5000; waited += 50)
-		Thread.Sleep(50);
+	WaitFor(() => shell.Navigation.NavigationStack.Count > pages || alerts.Count > 0);
 	if (shell.Navigation.NavigationStack.Count > pages)
 	{
 		var page = shell.Navigation.NavigationStack[^1];
@@ -54,6 +52,13 @@ foreach (var text in args)
 		Console.WriteLine($"Tap \"{text}\": alert \"{alerts[0].Title}\": \"{alerts[0].Message}\" [{alerts[0].Cancel}]");
 	else
 		Console.WriteLine($"Tap \"{text}\": nothing appeared");
+}
+
+// Waits up to five seconds for what the app does after its own delay or await.
+static void WaitFor(Func<bool> done)
+{
+	for (var waited = 0; !done() && waited < 5000; waited += 50)
+		Thread.Sleep(50);
 }
 
 // The app's services, with the phone's alert under the key where MAUI looks for it.
